@@ -25,9 +25,16 @@ namespace WPFTest
             RadDropDownButton element = d as RadDropDownButton;
             if (element != null)
             {
-                // Passing true lets the handler run even after the button has marked the key
-                // handled.
-                element.AddHandler(UIElement.KeyDownEvent, new KeyEventHandler(OnKeyDown), true);
+                if ((bool)e.NewValue)
+                {
+                    // Passing true lets the handler run even after the button has marked the key
+                    // handled.
+                    element.AddHandler(UIElement.KeyDownEvent, new KeyEventHandler(OnKeyDown), true);
+                }
+                else
+                {
+                    element.RemoveHandler(UIElement.KeyDownEvent, new KeyEventHandler(OnKeyDown));
+                }
             }
         }
 

@@ -18,6 +18,7 @@ namespace WPFTest
 
         protected override void OnInitialized(EventArgs e)
         {
+            base.OnInitialized(e);
             object defaultStyleKey = GetValue(FrameworkElement.DefaultStyleKeyProperty);
             SetValue(FrameworkElement.DefaultStyleKeyProperty, null);
             SetValue(FrameworkElement.DefaultStyleKeyProperty, defaultStyleKey);

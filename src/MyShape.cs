@@ -13,6 +13,7 @@ namespace WPFTest
 
         protected override void OnInitialized(EventArgs e)
         {
+            base.OnInitialized(e);
             object defaultStyleKey = GetValue(FrameworkElement.DefaultStyleKeyProperty);
             // Clearing first makes restoring the same key a real change, so WPF looks up the
             // default style again.
